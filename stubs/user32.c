@@ -2,7 +2,6 @@
    file in the working directory named after the window's class; a message sent to it is appended
    to that file as one line, message then wParam. */
 #include <stdio.h>
-#include <stdlib.h>
 #include <string.h>
 #include <unistd.h>
 
