@@ -29,7 +29,7 @@ namespace PS3ReCon
     {
         [DllImport("user32.dll", EntryPoint = "SendMessageW")]
         
-        private static extern int SendMessage(IntPtr hWnd, int msg, int wParam);
+        private static extern int SendMessage(IntPtr hWnd, int msg, int wParam, IntPtr lParam);
 
         [DllImport("user32.dll", EntryPoint = "FindWindow")]
 
@@ -60,7 +60,7 @@ namespace PS3ReCon
             {
                 // Every call looks the window up again, so a player opened or closed after the
                 // plugin loaded is picked up; with no window found nothing is sent.
-                SendMessage(handle, WM_COMMAND, newCode);
+                SendMessage(handle, WM_COMMAND, newCode, IntPtr.Zero);
             }
             
         }

@@ -30,7 +30,7 @@ public class PluginTests
         File.WriteAllText("Winamp v1.x", "");
         Plugin.SendCode(new object[] { "40045" });
         Plugin.SendCode(new object[] { 40048 });
-        Assert.Equal("0x111 40045\n0x111 40048\n", File.ReadAllText("Winamp v1.x"));
+        Assert.Equal("0x111 40045 0\n0x111 40048 0\n", File.ReadAllText("Winamp v1.x"));
     }
 
     [Fact]
